@@ -201,11 +201,20 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
 
                 // The conversion runs to completion before the message is shown and the dialog
                 // closes.
-                FontConverter.ConvertForSelected((Microsoft.Office.Interop.Excel.Application)officeApp, convertOption);
+                convert((Microsoft.Office.Interop.Excel.Application)officeApp, convertOption);
 
                 MessageBox.Show("Conversion Process is finished..!");
                 this.Close();
             
+        }
+
+        /// <summary>
+        /// The conversion step of the Convert button; FontOptionForWhole overrides it to convert the
+        /// whole sheet.
+        /// </summary>
+        protected virtual void convert(Microsoft.Office.Interop.Excel.Application excelApp, UniConversion.Converter.ConvertOption option)
+        {
+            FontConverter.ConvertForSelected(excelApp, option);
         }
     }
 }
