@@ -19,10 +19,10 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
         static bool replaced = false;
         static bool replacedAll = false;
         /// <summary>
-        /// Starts at -1 because replaceAll counts every replace call, including the final one that
-        /// finds nothing to replace.
+        /// Starts at 0: the total is shown inside the last, fruitless replace call, before
+        /// replaceAll counts that call.
         /// </summary>
-        static int replacedCount = -1;
+        static int replacedCount = 0;
         static bool reachEndOfSheet = false;
         static int matchedLoc = -1 ;
         
@@ -84,7 +84,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                 if (replacedAll)
                 {
                     MessageBox.Show("Total Replacements :: " + replacedCount);
-                    replacedCount = -1;
+                    replacedCount = 0;
                     replacedAll = false;
                 }
                 else
@@ -137,7 +137,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Range current_position = (Microsoft.Office.Interop.Excel.Range)activeSheet.Cells[1,1];
             current_position.Activate();
 
-            replacedCount = -1;
+            replacedCount = 0;
             replacedAll = true;
             do
             {
