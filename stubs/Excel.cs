@@ -36,6 +36,9 @@ namespace Microsoft.Office.Interop.Excel
 
         public Application Application { get; private set; }
 
+        /// <summary>The key of a cell in values and fonts; UsedRange reads row and column back.</summary>
+        internal static long KeyOf(int row, int column) { return ((long)row << 32) | (uint)column; }
+
         /// <summary>Every cell of the sheet, from A1.</summary>
         public Range Cells { get { return new Range(this, 1, 1, 1048576, 16384); } }
 
@@ -90,7 +93,7 @@ namespace Microsoft.Office.Interop.Excel
             get { return new Range(sheet, Row + row - 1, Column + column - 1, 1, 1); }
         }
 
-        long Key { get { return ((long)Row << 32) | (uint)Column; } }
+        long Key { get { return Worksheet.KeyOf(Row, Column); } }
 
         /// <summary>The top-left cell's value; null when it is empty.</summary>
         public object Value2
@@ -122,7 +125,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 for (int r = 0; r < rowCount; ++r)
                     for (int c = 0; c < columnCount; ++c)
-                        yield return ((long)(Row + r) << 32) | (uint)(Column + c);
+                        yield return Worksheet.KeyOf(Row + r, Column + c);
             }
         }
 
