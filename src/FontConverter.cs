@@ -30,8 +30,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (cell != null)
                     {
-                        // Cells whose displayed text is empty are left untouched.
-                        if (cell.Text != "")
+                        // Empty cells, and cells holding a number or date, are left untouched.
+                        if (cell.Text != "" && cell.Value2 is string)
                         {
                             string value = (string)cell.Value2;
                             string new_value = UniConversion.Converter.Convert(value, option);
@@ -65,7 +65,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     Microsoft.Office.Interop.Excel.Range cell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (cell != null)
                     { 
-                        if (cell.Text != "")
+                        if (cell.Text != "" && cell.Value2 is string)
                         {
                             string value = (string)cell.Value2;
                             string new_value = UniConversion.Converter.Convert(value, option);

@@ -16,7 +16,8 @@ public class ConvertTests
     public void ConvertSelectedConvertsOnlyTheSelectedNonEmptyCells()
     {
         var excel = Ui.Sheet(Zawgyi, "\tေက်ာင္း\tကၽြန္ေတာ္\t" + Zawgyi, "\t\t" + Zawgyi);
-        var selection = Ui.Select(excel, 2, 2, 3, 3);
+        Ui.Cell(excel, 4, 3).Value2 = 5.0;
+        var selection = Ui.Select(excel, 2, 2, 4, 3);
 
         var messages = Ui.Drive(new ThisAddIn(excel).ConvertSelected, PickZawgyiAndConvert);
 
@@ -25,6 +26,7 @@ public class ConvertTests
         Assert.Equal("ကျွန်တော်", Ui.Cell(excel, 2, 3).Value2);
         Assert.Equal("မြန်မာ", Ui.Cell(excel, 3, 3).Value2);
         Assert.Null(Ui.Cell(excel, 3, 2).Value2);
+        Assert.Equal(5.0, Ui.Cell(excel, 4, 3).Value2);
         Assert.Equal("Myanmar3", selection.Font.Name);
         Assert.Equal(Zawgyi, Ui.Cell(excel, 1, 1).Value2);
         Assert.Equal(Zawgyi, Ui.Cell(excel, 2, 4).Value2);
@@ -35,11 +37,13 @@ public class ConvertTests
     public void ConvertWholeConvertsAUsedRangeThatDoesNotStartAtA1()
     {
         var excel = Ui.Sheet("", "\t\t" + Zawgyi, "\t\t\tေက်ာင္း");
+        Ui.Cell(excel, 2, 4).Value2 = 5.0;
 
         Ui.Drive(new ThisAddIn(excel).ConvertWhole, PickZawgyiAndConvert);
 
         Assert.Equal("မြန်မာ", Ui.Cell(excel, 2, 3).Value2);
         Assert.Equal("ကျောင်း", Ui.Cell(excel, 3, 4).Value2);
+        Assert.Equal(5.0, Ui.Cell(excel, 2, 4).Value2);
         Assert.Equal("Myanmar3", ((Microsoft.Office.Interop.Excel.Worksheet)excel.ActiveSheet).UsedRange.Font.Name);
     }
 
