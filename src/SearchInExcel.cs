@@ -34,8 +34,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Worksheet activeSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.Application.ActiveSheet;
             Microsoft.Office.Interop.Excel.Range theCell;
 
-            int all_row_count = activeSheet.UsedRange.Rows.Count;
-            int all_column_count = activeSheet.UsedRange.Columns.Count;
+            int all_row_count = activeSheet.UsedRange.Row + activeSheet.UsedRange.Rows.Count - 1;
+            int all_column_count = activeSheet.UsedRange.Column + activeSheet.UsedRange.Columns.Count - 1;
 
             int currentRow = ((Microsoft.Office.Interop.Excel.Range)activeSheet.UsedRange.Application.ActiveCell).Row; ;
             int currentColumn = ((Microsoft.Office.Interop.Excel.Range)activeSheet.UsedRange.Application.ActiveCell).Column; ;
@@ -46,13 +46,14 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             for (int i_row = currentRow; i_row <= all_row_count; ++i_row)
             {
                 // On the starting row the scan begins one column after the active cell, so the
-                // match already shown is not found again; later rows start at column 1.
-                for (int j_col = (i_row == currentRow ? currentColumn + 1 : 1); j_col <= all_column_count; ++j_col)
+                // match already shown is not found again, except on replace-all's first search,
+                // which begins at A1 itself; later rows start at column 1.
+                for (int j_col = (i_row == currentRow ? currentColumn + (replacedAll && replacedCount == 0 ? 0 : 1) : 1); j_col <= all_column_count; ++j_col)
                 {
 
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheet.Cells[i_row, j_col];
 
-                    string value = (string)theCell.Value2;
+                    string value = theCell.Value2 as string;
                     if (value != null)
                     {
                         // Any result above -1 counts as a match; the position itself is not used
@@ -77,7 +78,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                 }
             }
             // The end of the sheet counts as reached only when the last unmatched cell checked is
-            // the bottom-right corner of the used-range size.
+            // the bottom-right corner of the used range.
             if (leave_i_row==all_row_count && leave_i_col==all_column_count){
                 // In replace-all mode the end of the sheet reports the running total and clears
                 // the replace-all state, so a later plain search shows the normal message.
@@ -139,6 +140,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
 
             replacedCount = 0;
             replacedAll = true;
+            // A match left by an earlier Find Next is not A1's: replace must search first.
+            foundNext = false;
             do
             {
                 replace(excelApp, findTxt, replaceTxt);

@@ -5,7 +5,7 @@ using Xunit;
 public class SearchTests
 {
     [Fact]
-    public void FindNextReplaceAndReplaceAllWorkOnTheCellsAfterTheActiveOne()
+    public void FindNextAndReplaceWorkAfterTheActiveCellAndReplaceAllFromA1()
     {
         var excel = Ui.Sheet("ab\tx\tab", "cab\tab");
 
@@ -26,10 +26,31 @@ public class SearchTests
             dialog => Ui.Click(dialog, "buttonX3"),
             dialog => Ui.Click(dialog, "buttonX1"));
 
-        Assert.Equal(new[] { "Total Replacements :: 2", "Reach End Of Document!" }, messages);
+        Assert.Equal(new[] { "Total Replacements :: 3", "Reach End Of Document!" }, messages);
         Assert.Equal("cZ", Ui.Cell(excel, 2, 1).Value2);
         Assert.Equal("Z", Ui.Cell(excel, 2, 2).Value2);
-        Assert.Equal("ab", Ui.Cell(excel, 1, 1).Value2);
+        Assert.Equal("Z", Ui.Cell(excel, 1, 1).Value2);
+    }
+
+    [Fact]
+    public void ReplaceAllAfterFindNextCoversAUsedRangeAwayFromA1AndSkipsNumbers()
+    {
+        var excel = Ui.Sheet("", "	ab	x", "		ab");
+        Ui.Cell(excel, 3, 2).Value2 = 5.0;
+
+        var messages = Ui.Drive(new ThisAddIn(excel).Search,
+            dialog =>
+            {
+                dialog.Controls["textBox1"].Text = "ab";
+                dialog.Controls["textBox2"].Text = "Z";
+                Ui.Click(dialog, "buttonX1");
+            },
+            dialog => Ui.Click(dialog, "buttonX3"));
+
+        Assert.Equal(new[] { "Total Replacements :: 2" }, messages);
+        Assert.Equal("Z", Ui.Cell(excel, 2, 2).Value2);
+        Assert.Equal("Z", Ui.Cell(excel, 3, 3).Value2);
+        Assert.Equal(5.0, Ui.Cell(excel, 3, 2).Value2);
     }
 
     [Fact]
