@@ -7,8 +7,8 @@ using CollationClassLibrary;
 namespace UnicodeUtilitiesAddinForMsExcel2007
 {
     /// <summary>
-    /// Sorts cell text in Myanmar collation order and writes it back into the same non-empty cells,
-    /// row by row, so blank cells stay blank.
+    /// Sorts cell text in Myanmar collation order and writes it back into the same cells that hold
+    /// text, row by row, so blank cells and numbers stay where they are.
     /// </summary>
     class SortingMynmarWord
     {
@@ -23,10 +23,11 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Range theCell;
 
             Microsoft.Office.Interop.Excel.Range SpecifiedRegion = sheet.UsedRange;
-            int rowCount = SpecifiedRegion.Rows.Count;
+            int rowCount = Math.Min(activeSheetSelection.Rows.Count, SpecifiedRegion.Row + SpecifiedRegion.Rows.Count - activeSheetSelection.Row);
             int colCount = activeSheetSelection.Columns.Count;
 
-            // First pass collects values from cells with displayed text, in row-major order.
+            // First pass collects values from cells holding text, in row-major order, over the
+            // selection's rows down to the used range's last row.
             for (int i_row = 1; i_row <= rowCount; ++i_row)
             {
                 for (int j_col = 1; j_col <= colCount; ++j_col)
@@ -34,7 +35,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (theCell != null)
                     {
-                        if (theCell.Text != "")
+                        if (theCell.Text != "" && theCell.Value2 is string)
                         {
                             strCollation.Add((string)theCell.Value2);
                         }
@@ -47,7 +48,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             strCollation.Sort(new MyUniStringComparer());
 
             // Index into the sorted list; the second pass visits the same cells in the same order
-            // and applies the same non-empty test, so it writes exactly as many values as were
+            // and applies the same test, so it writes exactly as many values as were
             // collected.
             int char_count = 0;
             for (int i_row = 1; i_row <= rowCount; ++i_row)
@@ -57,7 +58,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (theCell != null)
                     {
-                        if (theCell.Text != "")
+                        if (theCell.Text != "" && theCell.Value2 is string)
                         {
 
                             theCell.Value2 = strCollation[char_count];
@@ -80,7 +81,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Range theCell;
 
             Microsoft.Office.Interop.Excel.Range SpecifiedRegion = sheet.UsedRange;
-            int rowCount = SpecifiedRegion.Rows.Count;
+            int rowCount = Math.Min(activeSheetSelection.Rows.Count, SpecifiedRegion.Row + SpecifiedRegion.Rows.Count - activeSheetSelection.Row);
             int colCount = activeSheetSelection.Columns.Count;
 
             for (int i_row = 1; i_row <= rowCount; ++i_row)
@@ -90,7 +91,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (theCell != null)
                     {
-                        if (theCell.Text != "")
+                        if (theCell.Text != "" && theCell.Value2 is string)
                         {
                             strCollation.Add((string)theCell.Value2);
                         }
@@ -111,7 +112,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheetSelection.Cells[i_row, j_col];
                     if (theCell != null)
                     {
-                        if (theCell.Text != "")
+                        if (theCell.Text != "" && theCell.Value2 is string)
                         {
 
                             theCell.Value2 = strCollation[char_count];

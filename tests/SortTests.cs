@@ -4,10 +4,12 @@ using Xunit;
 
 public class SortTests
 {
-    static string[] SortColumn(int order)
+    /// <summary>Sorts A1:A6, which holds a number in A6; A7 lies outside the selection.</summary>
+    static object[] SortColumn(int order)
     {
-        var excel = Ui.Sheet("ကက်", "", "ခ", "ကာ", "က");
-        Ui.Select(excel, 1, 1, 5, 1);
+        var excel = Ui.Sheet("ကက်", "", "ခ", "ကာ", "က", "", "ဂ");
+        Ui.Cell(excel, 6, 1).Value2 = 5.0;
+        Ui.Select(excel, 1, 1, 6, 1);
 
         var messages = Ui.Drive(new ThisAddIn(excel).Sort, dialog =>
         {
@@ -16,16 +18,16 @@ public class SortTests
         });
 
         Assert.Equal(new[] { "Sorting Process is finished..!" }, messages);
-        var column = new string[5];
-        for (int row = 1; row <= 5; ++row)
-            column[row - 1] = (string)Ui.Cell(excel, row, 1).Value2;
+        var column = new object[7];
+        for (int row = 1; row <= 7; ++row)
+            column[row - 1] = Ui.Cell(excel, row, 1).Value2;
         return column;
     }
 
     [Fact]
-    public void SortsInMyanmarOrderAndKeepsBlankCellsBlank()
+    public void SortsTheSelectionsTextInMyanmarOrderAndLeavesBlanksAndNumbers()
     {
-        Assert.Equal(new[] { "က", null, "ကာ", "ကက်", "ခ" }, SortColumn(0));
-        Assert.Equal(new[] { "ခ", null, "ကက်", "ကာ", "က" }, SortColumn(1));
+        Assert.Equal(new object[] { "က", null, "ကာ", "ကက်", "ခ", 5.0, "ဂ" }, SortColumn(0));
+        Assert.Equal(new object[] { "ခ", null, "ကက်", "ကာ", "က", 5.0, "ဂ" }, SortColumn(1));
     }
 }
