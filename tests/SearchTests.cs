@@ -35,7 +35,7 @@ public class SearchTests
     [Fact]
     public void ReplaceAllAfterFindNextCoversAUsedRangeAwayFromA1AndSkipsNumbers()
     {
-        var excel = Ui.Sheet("", "	ab	x", "		ab");
+        var excel = Ui.Sheet("", "\tab\tx", "\t\tab");
         Ui.Cell(excel, 3, 2).Value2 = 5.0;
 
         var messages = Ui.Drive(new ThisAddIn(excel).Search,
