@@ -37,8 +37,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             int all_row_count = activeSheet.UsedRange.Row + activeSheet.UsedRange.Rows.Count - 1;
             int all_column_count = activeSheet.UsedRange.Column + activeSheet.UsedRange.Columns.Count - 1;
 
-            int currentRow = ((Microsoft.Office.Interop.Excel.Range)activeSheet.UsedRange.Application.ActiveCell).Row; ;
-            int currentColumn = ((Microsoft.Office.Interop.Excel.Range)activeSheet.UsedRange.Application.ActiveCell).Column; ;
+            int currentRow = activeSheet.UsedRange.Application.ActiveCell.Row;
+            int currentColumn = activeSheet.UsedRange.Application.ActiveCell.Column;
 
             int leave_i_row =currentRow ;
             int leave_i_col = currentColumn;
@@ -113,10 +113,10 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                 if (foundNext)
                 {
 
-                    theCell = ((Microsoft.Office.Interop.Excel.Range)activeSheet.Application.ActiveCell);
+                    theCell = activeSheet.Application.ActiveCell;
                     // String.Replace changes every occurrence in the cell, not just the one that
                     // was found.
-                    theCell.Value2 = (theCell.Value2.ToString().Replace(findTxt, replaceTxt));
+                    theCell.Value2 = theCell.Value2.ToString().Replace(findTxt, replaceTxt);
 
                     foundNext = false;
                     replaced = true;
