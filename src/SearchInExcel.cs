@@ -34,8 +34,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Worksheet activeSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.Application.ActiveSheet;
             Microsoft.Office.Interop.Excel.Range theCell;
 
-            int all_row_count = activeSheet.UsedRange.Row + activeSheet.UsedRange.Rows.Count - 1;
-            int all_column_count = activeSheet.UsedRange.Column + activeSheet.UsedRange.Columns.Count - 1;
+            int last_row = activeSheet.UsedRange.Row + activeSheet.UsedRange.Rows.Count - 1;
+            int last_column = activeSheet.UsedRange.Column + activeSheet.UsedRange.Columns.Count - 1;
 
             int currentRow = activeSheet.UsedRange.Application.ActiveCell.Row;
             int currentColumn = activeSheet.UsedRange.Application.ActiveCell.Column;
@@ -43,12 +43,12 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             int leave_i_row =currentRow ;
             int leave_i_col = currentColumn;
 
-            for (int i_row = currentRow; i_row <= all_row_count; ++i_row)
+            for (int i_row = currentRow; i_row <= last_row; ++i_row)
             {
                 // On the starting row the scan begins one column after the active cell, so the
                 // match already shown is not found again, except on replace-all's first search,
                 // which begins at A1 itself; later rows start at column 1.
-                for (int j_col = (i_row == currentRow ? currentColumn + (replacedAll && replacedCount == 0 ? 0 : 1) : 1); j_col <= all_column_count; ++j_col)
+                for (int j_col = (i_row == currentRow ? currentColumn + (replacedAll && replacedCount == 0 ? 0 : 1) : 1); j_col <= last_column; ++j_col)
                 {
 
                     theCell = (Microsoft.Office.Interop.Excel.Range)activeSheet.Cells[i_row, j_col];
@@ -64,7 +64,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                             theCell.Activate();
                             // Pushing both indices past their bounds makes the outer loop stop
                             // once the break leaves the inner one.
-                            i_row = j_col = all_row_count + all_column_count;
+                            i_row = j_col = last_row + last_column;
                             foundNext = true;
                             break;
                         }
@@ -79,7 +79,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             }
             // The end of the sheet counts as reached only when the last unmatched cell checked is
             // the bottom-right corner of the used range.
-            if (leave_i_row==all_row_count && leave_i_col==all_column_count){
+            if (leave_i_row==last_row && leave_i_col==last_column){
                 // In replace-all mode the end of the sheet reports the running total and clears
                 // the replace-all state, so a later plain search shows the normal message.
                 if (replacedAll)
