@@ -33,9 +33,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                         // Empty cells, and cells holding a number or date, are left untouched.
                         if (cell.Text != "" && cell.Value2 is string)
                         {
-                            string value = (string)cell.Value2;
-                            string new_value = UniConversion.Converter.Convert(value, option);
-                            cell.Value2 =new_value;
+                            cell.Value2 = UniConversion.Converter.Convert((string)cell.Value2, option);
                         }
                     }
                 }
@@ -67,9 +65,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                     { 
                         if (cell.Text != "" && cell.Value2 is string)
                         {
-                            string value = (string)cell.Value2;
-                            string new_value = UniConversion.Converter.Convert(value, option);
-                            cell.Value2 =new_value;
+                            cell.Value2 = UniConversion.Converter.Convert((string)cell.Value2, option);
                         }
                     }
                 }
