@@ -22,8 +22,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Range activeSheetSelection = (Microsoft.Office.Interop.Excel.Range)excelApp.Application.Selection;
             Microsoft.Office.Interop.Excel.Range theCell;
 
-            Microsoft.Office.Interop.Excel.Range SpecifiedRegion = sheet.UsedRange;
-            int rowCount = Math.Min(activeSheetSelection.Rows.Count, SpecifiedRegion.Row + SpecifiedRegion.Rows.Count - activeSheetSelection.Row);
+            Microsoft.Office.Interop.Excel.Range usedRange = sheet.UsedRange;
+            int rowCount = Math.Min(activeSheetSelection.Rows.Count, usedRange.Row + usedRange.Rows.Count - activeSheetSelection.Row);
             int colCount = activeSheetSelection.Columns.Count;
 
             // First pass collects values from cells holding text, in row-major order, over the
@@ -50,7 +50,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             // Index into the sorted list; the second pass visits the same cells in the same order
             // and applies the same test, so it writes exactly as many values as were
             // collected.
-            int char_count = 0;
+            int sorted_index = 0;
             for (int i_row = 1; i_row <= rowCount; ++i_row)
             {
                 for (int j_col = 1; j_col <= colCount; ++j_col)
@@ -61,8 +61,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                         if (theCell.Text != "" && theCell.Value2 is string)
                         {
 
-                            theCell.Value2 = strCollation[char_count];
-                            char_count++;
+                            theCell.Value2 = strCollation[sorted_index];
+                            sorted_index++;
                         }
                     }
                 }
@@ -80,8 +80,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Range activeSheetSelection = (Microsoft.Office.Interop.Excel.Range)excelApp.Application.Selection;
             Microsoft.Office.Interop.Excel.Range theCell;
 
-            Microsoft.Office.Interop.Excel.Range SpecifiedRegion = sheet.UsedRange;
-            int rowCount = Math.Min(activeSheetSelection.Rows.Count, SpecifiedRegion.Row + SpecifiedRegion.Rows.Count - activeSheetSelection.Row);
+            Microsoft.Office.Interop.Excel.Range usedRange = sheet.UsedRange;
+            int rowCount = Math.Min(activeSheetSelection.Rows.Count, usedRange.Row + usedRange.Rows.Count - activeSheetSelection.Row);
             int colCount = activeSheetSelection.Columns.Count;
 
             for (int i_row = 1; i_row <= rowCount; ++i_row)
@@ -104,7 +104,7 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             // words keep no particular order in either direction.
             strCollation.Reverse();
 
-            int char_count = 0;
+            int sorted_index = 0;
             for (int i_row = 1; i_row <= rowCount; ++i_row)
             {
                 for (int j_col = 1; j_col <= colCount; ++j_col)
@@ -115,8 +115,8 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
                         if (theCell.Text != "" && theCell.Value2 is string)
                         {
 
-                            theCell.Value2 = strCollation[char_count];
-                            char_count++;
+                            theCell.Value2 = strCollation[sorted_index];
+                            sorted_index++;
                         }
                     }
                 }
