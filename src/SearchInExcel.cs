@@ -34,8 +34,9 @@ namespace UnicodeUtilitiesAddinForMsExcel2007
             Microsoft.Office.Interop.Excel.Worksheet activeSheet = (Microsoft.Office.Interop.Excel.Worksheet)excelApp.Application.ActiveSheet;
             Microsoft.Office.Interop.Excel.Range theCell;
 
-            int last_row = activeSheet.UsedRange.Row + activeSheet.UsedRange.Rows.Count - 1;
-            int last_column = activeSheet.UsedRange.Column + activeSheet.UsedRange.Columns.Count - 1;
+            Microsoft.Office.Interop.Excel.Range usedRange = activeSheet.UsedRange;
+            int last_row = usedRange.Row + usedRange.Rows.Count - 1;
+            int last_column = usedRange.Column + usedRange.Columns.Count - 1;
 
             int currentRow = activeSheet.UsedRange.Application.ActiveCell.Row;
             int currentColumn = activeSheet.UsedRange.Application.ActiveCell.Column;
